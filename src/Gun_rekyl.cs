@@ -1,0 +1,34 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Gun_rekyl : MonoBehaviour
+{
+    public bool animation_bool;
+
+    public GUITexture Knapp;
+
+    /// <summary>
+    /// Each touch that begins on Knapp replays the "Gun" clip on this object's Animation component.
+    /// </summary>
+    public virtual void Update()
+    {
+        int touchCount = Input.touchCount;
+
+        for (int i = 0; i < touchCount; i++)
+        {
+            Touch touch = Input.touches[0];
+
+            if (Input.GetTouch(i).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
+            {
+                animation.Play("Gun");
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

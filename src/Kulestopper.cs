@@ -1,0 +1,34 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Kulestopper : MonoBehaviour
+{
+    /// <summary>
+    /// A bullet hitting the stopper freezes every "Kule" and ends the reload.
+    /// </summary>
+    public virtual void OnCollisionEnter(Collision col)
+    {
+        if (col.gameObject.name == "Kule(Clone)")
+        {
+            int stop = 1;
+            GameObject[] kuler = null;
+            kuler = GameObject.FindGameObjectsWithTag("Kule");
+            int i = default(int);
+            for (i = 0; i < global::UnityScript.Lang.Extensions.get_length(kuler); i++)
+            {
+                kuler[i].SendMessage("Stopping", stop);
+            }
+
+            int zomg = -1;
+            // Brings reload back to 0 so HideCountdown shows the fire button again.
+            GameObject.Find("HideCountdown").SendMessage("Reloading", zomg);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

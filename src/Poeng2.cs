@@ -1,0 +1,35 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Poeng2 : MonoBehaviour
+{
+	public GameObject poeng1;
+
+	/// <summary>
+	/// Hides ring poeng1 for 1 s so the same bullet cannot also score 1. Adds 2 points and "2, " to
+	/// the list.
+	/// </summary>
+	public virtual IEnumerator OnTriggerEnter(Collider col)
+	{
+		if (col.gameObject.name == "Kule(Clone)")
+		{
+            this.poeng1.gameObject.active = false;
+			int poeng = 2;
+			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
+			string poengliste = "2, ";
+			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
+			Debug.Log("2 Poeng");
+			yield return (object) new WaitForSeconds(1f);
+            this.poeng1.gameObject.active = true;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Poeng7 : MonoBehaviour
+{
+	public GameObject poeng6;
+	IEnumerator OnTriggerEnter(Collider col)
+	{
+		//Hit balloon
+		
+		if (col.gameObject.name == "Kule(Clone)")
+		{	
+			//Disable balloon for 1 second
+			poeng6.gameObject.active = false;
+			// Points added to TotalPoeng; the same value goes as text into the hit list, so both
+			// must change together.
+			int poeng = 7;  
+			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
+			string poengliste = "7, ";
+			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
+			//Debug message destroyed balloon 
+			Debug.Log("7 Poeng");
+			// Coroutine keeps running while this object stays active; the balloon is re-enabled
+			// after one second.
+			yield return new WaitForSeconds (1);
+			
+			poeng6.gameObject.active = true;
+		}	
+	}	
+}
