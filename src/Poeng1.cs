@@ -7,8 +7,7 @@ using UnityScript.Lang;
 public class Poeng1 : MonoBehaviour
 {
 	/// <summary>
-	/// Matches only by the clone's name, "Kule(Clone)". Adds 1 point but no entry in the score
-	/// list.
+	/// Matches only by the clone's name, "Kule(Clone)". Adds 1 point and "1, " to the score list.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider col)
 	{
@@ -16,6 +15,8 @@ public class Poeng1 : MonoBehaviour
 		{
 			int poeng = 1;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
+			string poengliste = "1, ";
+			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("1 Poeng");
 		}
 	}
