@@ -189,6 +189,8 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Calls the method on every enabled behaviour of an active object: Start on those not yet
+        /// started, the others on those that are.</summary>
         private static void Each(string method, bool starting = false)
         {
             foreach (GameObject owner in objects.ToList())
