@@ -97,8 +97,17 @@ namespace UnityEngine
             File.WriteAllLines(path, all.Select(pair => pair.Key + "=" + pair.Value));
         }
 
-        private static Dictionary<string, int> Read() => !File.Exists(path) ? new Dictionary<string, int>()
-            : File.ReadAllLines(path).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]));
+        private static string readPath;
+        private static Dictionary<string, int> kept;
+
+        /// <summary>The ints of the file at path, read once for each path.</summary>
+        private static Dictionary<string, int> Read()
+        {
+            if (readPath != path)
+                kept = !File.Exists(readPath = path) ? new Dictionary<string, int>()
+                    : File.ReadAllLines(path).Select(line => line.Split('=')).ToDictionary(pair => pair[0], pair => int.Parse(pair[1]));
+            return kept;
+        }
     }
 
     public static class Application

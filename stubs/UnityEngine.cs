@@ -224,8 +224,8 @@ namespace UnityEngine
             target.destroyed = true;
             if (target is GameObject gone)
             {
+                gone.active = false;
                 objects.Remove(gone);
-                coroutines.RemoveAll(routine => routine.owner.gameObject == gone);
             }
             else if (target is Component component) component.gameObject.components.Remove(component);
         }
