@@ -185,13 +185,13 @@ public static class Scene
         for (int i = 0; i < Math.Round(seconds / Engine.frame) && Application.loadedLevelName == null; i++) Engine.Frame();
     }
 
-    /// <summary>The bullet in flight reaches the collider: a trigger gets OnTriggerEnter, else both get OnCollisionEnter.</summary>
+    /// <summary>The bullet in flight reaches the enabled collider: a trigger gets OnTriggerEnter, else both get OnCollisionEnter.</summary>
     static void Hit(string name)
     {
         GameObject bullet = GameObject.FindGameObjectsWithTag("Kule").LastOrDefault(o => !o.GetComponent<Rigidbody>().isKinematic);
         Collider target = GameObject.Find(name)?.GetComponent<Collider>();
         if (bullet == null) Console.WriteLine("no bullet in flight");
-        else if (target == null) Console.WriteLine("no collider named " + name);
+        else if (target == null || !target.enabled) Console.WriteLine("no enabled collider named " + name);
         else if (target.isTrigger) target.SendMessage("OnTriggerEnter", bullet.GetComponent<Collider>());
         else
         {

@@ -32,7 +32,7 @@ public class DoneKnapp : MonoBehaviour
 		int num = 0;
 		while (num < Input.touchCount)
 		{
-			Touch touch = Input.touches[0];
+			Touch touch = Input.touches[num];
 			if (Input.GetTouch(num).phase == TouchPhase.Began && EndKnapp.HitTest(touch.position))
 			{
 				// Swapping in the pressed texture also disables EndKnapp, so later touches no

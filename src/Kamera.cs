@@ -35,7 +35,7 @@ public class Kamera : MonoBehaviour
 
         for (int i = 0; i < touchCount; i++)
         {
-            Touch touch = Input.touches[0];
+            Touch touch = Input.touches[i];
 
             if (Input.GetTouch(i).phase == TouchPhase.Began && zoom.HitTest(touch.position))
             {

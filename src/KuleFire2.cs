@@ -34,7 +34,7 @@ public class KuleFire2 : MonoBehaviour
 
         for (int i = 0; i < touchCount; i++)
         {
-            Touch touch = Input.touches[0];
+            Touch touch = Input.touches[i];
 
             if (Input.GetTouch(i).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
             {

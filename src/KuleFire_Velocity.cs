@@ -38,7 +38,7 @@ public class KuleFire_Velocity : MonoBehaviour
 
         for (int i = 0; i < touchCount; i++)
         {
-            Touch touch = Input.touches[0];
+            Touch touch = Input.touches[i];
             if (Input.GetTouch(i).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
             {
                 StartCoroutine(FireRocket());

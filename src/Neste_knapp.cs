@@ -65,7 +65,7 @@ public class Neste_knapp : MonoBehaviour
 
         for (int i = 0; i < touchCount; i++)
         {
-            Touch touch = Input.touches[0];
+            Touch touch = Input.touches[i];
 
             if (Input.GetTouch(i).phase == TouchPhase.Began && bm.HitTest(touch.position))
             {

@@ -18,7 +18,7 @@ public class Poeng10 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			this.poeng9.gameObject.active = false;
+			this.poeng9.gameObject.collider.enabled = false;
 			int poeng = 10;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "10, ";
@@ -26,7 +26,7 @@ public class Poeng10 : MonoBehaviour
 			Debug.Log("10 Poeng");
 			// After 1 s the inner ring is re-enabled for the next shot.
 			yield return (object) new WaitForSeconds(1f);
-			this.poeng9.gameObject.active = true;
+			this.poeng9.gameObject.collider.enabled = true;
 		}
 	}
 

@@ -18,14 +18,14 @@ public class Poeng4 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			poeng3.gameObject.active = false;
+			poeng3.gameObject.collider.enabled = false;
 			int poeng = 4;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "4, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("4 Poeng");
 			yield return (object) new WaitForSeconds(1f);
-			poeng3.gameObject.active = true;
+			poeng3.gameObject.collider.enabled = true;
 		}
 	}
 

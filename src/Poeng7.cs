@@ -12,7 +12,7 @@ public class Poeng7 : MonoBehaviour
 		if (col.gameObject.name == "Kule(Clone)")
 		{	
 			//Disable balloon for 1 second
-			poeng6.gameObject.active = false;
+			poeng6.gameObject.collider.enabled = false;
 			// Points added to TotalPoeng; the same value goes as text into the hit list, so both
 			// must change together.
 			int poeng = 7;  
@@ -25,7 +25,7 @@ public class Poeng7 : MonoBehaviour
 			// after one second.
 			yield return new WaitForSeconds (1);
 			
-			poeng6.gameObject.active = true;
+			poeng6.gameObject.collider.enabled = true;
 		}	
 	}	
 }

@@ -12,7 +12,7 @@ public class Poeng8 : MonoBehaviour
 		if (col.gameObject.name == "Kule(Clone)")
 		{	
 			//Disable balloon for 1 second
-			poeng7.gameObject.active = false;
+			poeng7.gameObject.collider.enabled = false;
 			// Points added to TotalPoeng; the same value goes as text into the hit list, so both
 			// must change together.
 			int poeng = 8;  
@@ -25,7 +25,7 @@ public class Poeng8 : MonoBehaviour
 			// after one second.
 			yield return new WaitForSeconds (1);
 			
-			poeng7.gameObject.active = true;
+			poeng7.gameObject.collider.enabled = true;
 		}	
 	}	
 }

@@ -10,9 +10,8 @@ public class Slowdown : MonoBehaviour
 		if (col.gameObject.name == "Kule(Clone)")
 		{
 			int frys = 1;
-			// Messages the first object found with that name, which may be a different bullet than
-			// col.
-			GameObject.Find("Kule(Clone)").SendMessage("Slowdown", frys);
+			// Messages the bullet that entered.
+			col.gameObject.SendMessage("Slowdown", frys);
 		}
 	}
 

@@ -29,7 +29,7 @@ public class a : MonoBehaviour
 		int num = 0;
 		while (num < Input.touchCount)
 		{
-			Touch touch = Input.touches[0];
+			Touch touch = Input.touches[num];
 			if (Input.GetTouch(num).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
 			{
 				patron1.gameObject.active = false;

@@ -42,7 +42,7 @@ public class n : MonoBehaviour
 		int num = 0;
 		while (num < Input.touchCount)
 		{
-			Touch touch = Input.touches[0];
+			Touch touch = Input.touches[num];
 			if (Input.GetTouch(num).phase == TouchPhase.Began && newgame_knapp.HitTest(touch.position))
 			{
 				newgame_knapp_pressed.gameObject.active = true;

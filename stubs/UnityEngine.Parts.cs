@@ -206,6 +206,7 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool isTrigger;
+        public bool enabled = true;
     }
 
     public class Collision

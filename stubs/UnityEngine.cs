@@ -70,6 +70,7 @@ namespace UnityEngine
 
         public GameObject gameObject => this;
         public Transform transform => GetComponent<Transform>();
+        public Collider collider => GetComponent<Collider>();
 
         public T AddComponent<T>() where T : Component, new()
         {

@@ -24,6 +24,18 @@ public class JobTests
         return printed.ToString();
     }
 
+    /// <summary>A second finger taps the point (0 to 1) while the first rests elsewhere on the screen.</summary>
+    static string TapWithSecondFinger(float x, float y)
+    {
+        var printed = new StringWriter();
+        Console.SetOut(printed);
+        Touch resting = new Touch { position = new Vector2(0.3f * Screen.width, 0.3f * Screen.height), phase = TouchPhase.Stationary };
+        Vector2 point = new Vector2(x * Screen.width, y * Screen.height);
+        Engine.Frame(resting, new Touch { position = point, phase = TouchPhase.Began });
+        Engine.Frame(resting, new Touch { position = point, phase = TouchPhase.Ended });
+        return printed.ToString();
+    }
+
     static void Countdown() => Play("tap newgame_knapp", "wait 0.5", "tap start_knapp", "wait 5");
 
     static void FiveShots()
@@ -103,7 +115,8 @@ public class JobTests
     public void ZoomEasesTheFieldOfViewInAndOut()
     {
         Countdown();
-        Play("tap zoom 1");
+        TapWithSecondFinger(0.12f, 0.55f);
+        Play("touch 0.3 0.3 1");
         Assert.InRange(Camera.main.fieldOfView, 3f, 4f);
         Play("tap zoom 1");
         Assert.InRange(Camera.main.fieldOfView, 34f, 35f);
@@ -113,7 +126,7 @@ public class JobTests
     public void ShotFiresABulletWithSoundAnimationsAndReload()
     {
         Countdown();
-        string printed = Play("tap skyteknapp");
+        string printed = TapWithSecondFinger(0.88f, 0.55f);
         foreach (string seen in new[] { "sound: skytelyd at 1", "animation: Gun", "animation: Sluttstykke", "animation: Tomhylse" })
             Assert.Contains(seen, printed);
         string screen = Scene.Show();
@@ -168,9 +181,10 @@ public class JobTests
     {
         Countdown();
         Play("tap skyteknapp", "hit poeng2");
-        Assert.Contains("no collider named poeng1", Play("hit poeng1"));
-        Play("wait 1", "hit poeng1");
-        Assert.Contains("guiPoeng \"Points: 3\"", Scene.Show());
+        Assert.Contains("no enabled collider named poeng1", Play("hit poeng1"));
+        // Ring 3 hiding ring 2 within that second does not keep ring 1 hidden.
+        Play("hit poeng3", "wait 1", "hit poeng1");
+        Assert.Contains("guiPoeng \"Points: 6\"", Scene.Show());
     }
 
     [Fact]
