@@ -19,7 +19,7 @@ public class Bullet : MonoBehaviour
     /// </summary>
     public virtual void Awake()
     {
-        UnityEngine.Object.Destroy(gameObject, (float) lifeTime);
+        UnityEngine.Object.Destroy(gameObject, lifeTime);
     }
 
     /// <summary>

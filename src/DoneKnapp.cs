@@ -23,7 +23,7 @@ public class DoneKnapp : MonoBehaviour
 	public virtual IEnumerator Wait()
 	{
 		global::AdMobUnityPlugin.HideAds();
-		yield return (object) new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		Application.LoadLevel("AD");
 	}
 

@@ -160,7 +160,7 @@ public class Kollisjoner : MonoBehaviour
 			timer3.gameObject.active = false;
 			timer4.gameObject.active = false;
 			timer5.gameObject.active = false;
-			yield return (object) new WaitForSeconds(2.5f);
+			yield return new WaitForSeconds(2.5f);
 			kamera1.enabled = false;
 			kamera2.enabled = true;
 			poenglys.gameObject.active = true;
@@ -169,7 +169,7 @@ public class Kollisjoner : MonoBehaviour
                   (gameObject.GetComponent("AdRightCS3") as MonoBehaviour).enabled = false;
 			// The next button moves from x=20, off screen, to x=0.75 only 4.5 s after the score
 			// view appears.
-			yield return (object) new WaitForSeconds(4.5f);
+			yield return new WaitForSeconds(4.5f);
 			nesteKnapp.gameObject.transform.position = new Vector3(0.75f, 0.35f, -5f);
 		}
 		else

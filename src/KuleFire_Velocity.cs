@@ -27,7 +27,7 @@ public class KuleFire_Velocity : MonoBehaviour
         Rigidbody rocketClone = (Rigidbody) UnityEngine.Object.Instantiate(kule);
         rocketClone.rigidbody.AddForce(transform.forward * 2750f);
 
-        yield return (object) new WaitForSeconds(1f);
+        yield return new WaitForSeconds(1f);
 
         rocketClone.rigidbody.AddForce(-transform.forward * 2700f);
     }
@@ -63,9 +63,9 @@ public class KuleFire_Velocity : MonoBehaviour
     /// </summary>
     public virtual IEnumerator LadeLyd()
     {
-        yield return (object) new WaitForSeconds(0.7f);
+        yield return new WaitForSeconds(0.7f);
         audio.PlayOneShot(lading, 0.3f);
-        yield return (object) new WaitForSeconds(2f);
+        yield return new WaitForSeconds(2f);
         audio.PlayOneShot(hylselyd, 0.3f);
     }
 

@@ -29,7 +29,7 @@ public class KuleSpawn : MonoBehaviour
         int x = 1;
         while (x > 0)
         {
-            yield return (object) new WaitForSeconds(2f);
+            yield return new WaitForSeconds(2f);
             UnityEngine.Object.Instantiate(kule, spawn.transform.position, spawn.transform.rotation);
             x += 1;
         }

@@ -20,7 +20,7 @@ public class Neste_knapp : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Wait()
     {
-        yield return (object) new WaitForSeconds(0.2f);
+        yield return new WaitForSeconds(0.2f);
         global::AdMobUnityPlugin.HideAds();
         names = GameObject.FindGameObjectsWithTag("Kule");
         IEnumerator iterator = global::UnityScript.Lang.UnityRuntimeServices.GetEnumerator(names);

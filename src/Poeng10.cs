@@ -25,7 +25,7 @@ public class Poeng10 : MonoBehaviour
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("10 Poeng");
 			// After 1 s the inner ring is re-enabled for the next shot.
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			this.poeng9.gameObject.collider.enabled = true;
 		}
 	}

@@ -24,7 +24,7 @@ public class Poeng2 : MonoBehaviour
 			string poengliste = "2, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("2 Poeng");
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
             this.poeng1.gameObject.collider.enabled = true;
 		}
 	}

@@ -24,7 +24,7 @@ public class Poeng3 : MonoBehaviour
 			string poengliste = "3, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("3 Poeng");
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			this.poeng2.gameObject.collider.enabled = true;
 		}
 	}

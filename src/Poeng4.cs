@@ -24,7 +24,7 @@ public class Poeng4 : MonoBehaviour
 			string poengliste = "4, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("4 Poeng");
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			poeng3.gameObject.collider.enabled = true;
 		}
 	}

@@ -24,7 +24,7 @@ public class Poeng5 : MonoBehaviour
 			string poengliste = "5, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("5 Poeng");
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			this.poeng4.gameObject.collider.enabled = true;
 		}
 	}

@@ -24,7 +24,7 @@ public class Poeng6 : MonoBehaviour
 			string poengliste = "6, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("6 Poeng");
-			yield return (object) new WaitForSeconds(1f);
+			yield return new WaitForSeconds(1f);
 			this.poeng5.gameObject.collider.enabled = true;
 		}
 	}

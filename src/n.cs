@@ -26,7 +26,7 @@ public class n : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator NewGame()
 	{
-		yield return (object) new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
         int newgame = 1;
         GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("NewGameUp", newgame);
         int hide = 1;
