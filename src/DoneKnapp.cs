@@ -22,18 +22,17 @@ public class DoneKnapp : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Wait()
 	{
-		global::AdMobUnityPlugin.HideAds();
+		AdMobUnityPlugin.HideAds();
 		yield return new WaitForSeconds(0.2f);
 		Application.LoadLevel("AD");
 	}
 
 	public virtual void Update()
 	{
-		int num = 0;
-		while (num < Input.touchCount)
+		for (int i = 0; i < Input.touchCount; i++)
 		{
-			Touch touch = Input.touches[num];
-			if (Input.GetTouch(num).phase == TouchPhase.Began && EndKnapp.HitTest(touch.position))
+			Touch touch = Input.touches[i];
+			if (Input.GetTouch(i).phase == TouchPhase.Began && EndKnapp.HitTest(touch.position))
 			{
 				// Swapping in the pressed texture also disables EndKnapp, so later touches no
 				// longer hit it.
@@ -41,7 +40,6 @@ public class DoneKnapp : MonoBehaviour
 				EndKnapp.gameObject.active = false;
 				StartCoroutine(Wait());
 			}
-			num++;
 		}
 	}
 

@@ -15,9 +15,8 @@ public class KuleSlowdown : MonoBehaviour
 		if (col.gameObject.name == "Kule(Clone)")
 		{
 			int slowdown = 1;
-			GameObject[] kuler = null;
-			kuler = GameObject.FindGameObjectsWithTag("Kule");
-			for (int i = 0; i < global::UnityScript.Lang.Extensions.get_length(kuler); i++)
+			GameObject[] kuler = GameObject.FindGameObjectsWithTag("Kule");
+			for (int i = 0; i < kuler.Length; i++)
 			{
 				kuler[i].SendMessage("Slowdown", slowdown);
 			}

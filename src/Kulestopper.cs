@@ -14,10 +14,8 @@ public class Kulestopper : MonoBehaviour
         if (col.gameObject.name == "Kule(Clone)")
         {
             int stop = 1;
-            GameObject[] kuler = null;
-            kuler = GameObject.FindGameObjectsWithTag("Kule");
-            int i = default(int);
-            for (i = 0; i < global::UnityScript.Lang.Extensions.get_length(kuler); i++)
+            GameObject[] kuler = GameObject.FindGameObjectsWithTag("Kule");
+            for (int i = 0; i < kuler.Length; i++)
             {
                 kuler[i].SendMessage("Stopping", stop);
             }

@@ -21,14 +21,14 @@ public class Neste_knapp : MonoBehaviour
     public virtual IEnumerator Wait()
     {
         yield return new WaitForSeconds(0.2f);
-        global::AdMobUnityPlugin.HideAds();
+        AdMobUnityPlugin.HideAds();
         names = GameObject.FindGameObjectsWithTag("Kule");
-        IEnumerator iterator = global::UnityScript.Lang.UnityRuntimeServices.GetEnumerator(names);
+        IEnumerator iterator = UnityRuntimeServices.GetEnumerator(names);
         while (iterator.MoveNext())
         {
             object Kule = iterator.Current;
             UnityEngine.Object.Destroy((UnityEngine.Object)((Kule is UnityEngine.Object) ? Kule : RuntimeServices.Coerce(Kule, typeof(UnityEngine.Object))));
-            global::UnityScript.Lang.UnityRuntimeServices.Update(iterator, Kule);
+            UnityRuntimeServices.Update(iterator, Kule);
         }
 
         int zomg = -5;

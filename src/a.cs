@@ -26,19 +26,17 @@ public class a : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		int num = 0;
-		while (num < Input.touchCount)
+		for (int i = 0; i < Input.touchCount; i++)
 		{
-			Touch touch = Input.touches[num];
-			if (Input.GetTouch(num).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
+			Touch touch = Input.touches[i];
+			if (Input.GetTouch(i).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
 			{
 				patron1.gameObject.active = false;
 			}
-			if (Input.GetTouch(num).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
+			if (Input.GetTouch(i).phase == TouchPhase.Began && Knapp.HitTest(touch.position))
 			{
 				patron2.gameObject.active = false;
 			}
-			num++;
 		}
 	}
 

@@ -39,17 +39,15 @@ public class n : MonoBehaviour
 
 	public virtual void Update()
 	{
-		int num = 0;
-		while (num < Input.touchCount)
+		for (int i = 0; i < Input.touchCount; i++)
 		{
-			Touch touch = Input.touches[num];
-			if (Input.GetTouch(num).phase == TouchPhase.Began && newgame_knapp.HitTest(touch.position))
+			Touch touch = Input.touches[i];
+			if (Input.GetTouch(i).phase == TouchPhase.Began && newgame_knapp.HitTest(touch.position))
 			{
 				newgame_knapp_pressed.gameObject.active = true;
                 newgame_knapp.gameObject.active = false;
 				StartCoroutine(NewGame());
 			}
-			num++;
 		}
         // Refreshed every frame. A stored key that is missing shows 0, the GetInt default.
         highscore.text = string.Empty + PlayerPrefs.GetInt("Highscore");

@@ -13,11 +13,6 @@ namespace Boo.Lang.Runtime
 
 namespace UnityScript.Lang
 {
-    public static class Extensions
-    {
-        public static int get_length(Array array) => array.Length;
-    }
-
     public static class UnityRuntimeServices
     {
         /// <summary>Walks a list so that Update can store a changed loop value back in it.</summary>
