@@ -41,10 +41,10 @@ public class KuleFire2 : MonoBehaviour
                 FireRocket();
                 audio.PlayOneShot(skytelyd, 1f);
 
-                int zomg = 1;
+                int kollisjon = 1;
                 // Tells the object tagged "Kollisjoner" that one shot was used. That object must
                 // exist, or FindGameObjectWithTag returns null.
-                GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", zomg);
+                GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", kollisjon);
 
             }
         }

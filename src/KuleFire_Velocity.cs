@@ -44,14 +44,14 @@ public class KuleFire_Velocity : MonoBehaviour
                 StartCoroutine(FireRocket());
                 audio.PlayOneShot(skytelyd, 1f);
 
-                int skytelyd2 = 1;
+                int kollisjon = 1;
                 // Counts one cartridge used. Five of these end the round in ColUpdate.
-                GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", skytelyd2);
+                GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", kollisjon);
 
-                int zomg = 1;
+                int reload = 1;
                 // Moves the fire button off screen until Kulestopper sends -1, so a second shot
                 // cannot be fired mid-flight.
-                GameObject.Find("HideCountdown").SendMessage("Reloading", zomg);
+                GameObject.Find("HideCountdown").SendMessage("Reloading", reload);
                 StartCoroutine(LadeLyd());
             }
 

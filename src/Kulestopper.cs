@@ -20,9 +20,9 @@ public class Kulestopper : MonoBehaviour
                 kuler[i].SendMessage("Stopping", stop);
             }
 
-            int zomg = -1;
+            int reload = -1;
             // Brings reload back to 0 so HideCountdown shows the fire button again.
-            GameObject.Find("HideCountdown").SendMessage("Reloading", zomg);
+            GameObject.Find("HideCountdown").SendMessage("Reloading", reload);
         }
     }
 

@@ -12,7 +12,7 @@ public class Neste_knapp : MonoBehaviour
 
     public GUITexture bm;
 
-    public object names;
+    public object kuler;
 
     /// <summary>
     /// After a 0.2 s press delay, ads are hidden and all bullets are destroyed. Then the next round
@@ -22,23 +22,23 @@ public class Neste_knapp : MonoBehaviour
     {
         yield return new WaitForSeconds(0.2f);
         AdMobUnityPlugin.HideAds();
-        names = GameObject.FindGameObjectsWithTag("Kule");
-        IEnumerator iterator = UnityRuntimeServices.GetEnumerator(names);
+        kuler = GameObject.FindGameObjectsWithTag("Kule");
+        IEnumerator iterator = UnityRuntimeServices.GetEnumerator(kuler);
         while (iterator.MoveNext())
         {
-            object Kule = iterator.Current;
-            UnityEngine.Object.Destroy((UnityEngine.Object)((Kule is UnityEngine.Object) ? Kule : RuntimeServices.Coerce(Kule, typeof(UnityEngine.Object))));
-            UnityRuntimeServices.Update(iterator, Kule);
+            object kule = iterator.Current;
+            UnityEngine.Object.Destroy((UnityEngine.Object)((kule is UnityEngine.Object) ? kule : RuntimeServices.Coerce(kule, typeof(UnityEngine.Object))));
+            UnityRuntimeServices.Update(iterator, kule);
         }
 
-        int zomg = -5;
+        int kollisjon = -5;
         // -5 undoes the five shots (the count is clamped at 5), so all cartridges show again and
         // the game camera returns.
-        GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", zomg);
+        GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("ColUpdate", kollisjon);
 
-        int zomg2 = 1;
+        int end = 1;
         // Adds one finished round. The fifth call shows the end screen.
-        GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("Ending", zomg2);
+        GameObject.FindGameObjectWithTag("Kollisjoner").SendMessage("Ending", end);
 
         int timer2_hide = 1;
         // Each timer counter gets +1. Its own threshold decides which timer appears in this round.

@@ -11,11 +11,10 @@ public class Settings_slider : MonoBehaviour
 	
 
 	void Update () {
-		string test = hSliderValue.ToString("f2");
-		SliderValue.text = test;
-		string test2 = test;
+		string sliderText = hSliderValue.ToString("f2");
+		SliderValue.text = sliderText;
 		// Sends the slider value each frame as a two-decimal string, e.g. 0.5 gives "0.50".
-		GameObject.Find ("VCTest").GetComponent("VCSuiteTest").SendMessage("moveSpeed", test);
+		GameObject.Find ("VCTest").GetComponent("VCSuiteTest").SendMessage("moveSpeed", sliderText);
 	}
     void OnGUI() {
 		
