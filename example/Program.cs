@@ -34,7 +34,7 @@ public static class Scene
 
     static AudioClip Clip(string name) => new AudioClip { name = name };
 
-    /// <summary>The game's scene, as ../shared/design.md lays it out, and its first frame; art and sounds are blank placeholders.</summary>
+    /// <summary>The game's scene and its first frame; art and sounds are blank placeholders.</summary>
     public static void Build()
     {
         Engine.Reset();

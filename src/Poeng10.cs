@@ -11,22 +11,22 @@ public class Poeng10 : MonoBehaviour
 	public GameObject poeng9;
 
 	/// <summary>
-	/// As a coroutine, this hides the inner ring poeng9 for 1 s, so one bullet does not also score
+	/// As a coroutine, this hides the ring poeng9 for 1 s, so one bullet does not also score
 	/// on it.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider col)
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			this.poeng9.gameObject.collider.enabled = false;
+			poeng9.gameObject.collider.enabled = false;
 			int poeng = 10;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "10, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("10 Poeng");
-			// After 1 s the inner ring is re-enabled for the next shot.
+			// After 1 s ring poeng9 is re-enabled for the next shot.
 			yield return new WaitForSeconds(1f);
-			this.poeng9.gameObject.collider.enabled = true;
+			poeng9.gameObject.collider.enabled = true;
 		}
 	}
 

@@ -18,14 +18,14 @@ public class Poeng2 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-            this.poeng1.gameObject.collider.enabled = false;
+            poeng1.gameObject.collider.enabled = false;
 			int poeng = 2;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "2, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("2 Poeng");
 			yield return new WaitForSeconds(1f);
-            this.poeng1.gameObject.collider.enabled = true;
+            poeng1.gameObject.collider.enabled = true;
 		}
 	}
 

@@ -18,14 +18,14 @@ public class Poeng3 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			this.poeng2.gameObject.collider.enabled = false;
+			poeng2.gameObject.collider.enabled = false;
 			int poeng = 3;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "3, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("3 Poeng");
 			yield return new WaitForSeconds(1f);
-			this.poeng2.gameObject.collider.enabled = true;
+			poeng2.gameObject.collider.enabled = true;
 		}
 	}
 

@@ -18,14 +18,14 @@ public class Poeng5 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			this.poeng4.gameObject.collider.enabled = false;
+			poeng4.gameObject.collider.enabled = false;
 			int poeng = 5;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "5, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("5 Poeng");
 			yield return new WaitForSeconds(1f);
-			this.poeng4.gameObject.collider.enabled = true;
+			poeng4.gameObject.collider.enabled = true;
 		}
 	}
 

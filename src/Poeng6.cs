@@ -18,14 +18,14 @@ public class Poeng6 : MonoBehaviour
 	{
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			this.poeng5.gameObject.collider.enabled = false;
+			poeng5.gameObject.collider.enabled = false;
 			int poeng = 6;
 			GameObject.FindGameObjectWithTag("TotalPoeng").SendMessage("UpdateScore", poeng);
 			string poengliste = "6, ";
 			GameObject.FindGameObjectWithTag("PoengListe").SendMessage("UpdateListe", poengliste);
 			Debug.Log("6 Poeng");
 			yield return new WaitForSeconds(1f);
-			this.poeng5.gameObject.collider.enabled = true;
+			poeng5.gameObject.collider.enabled = true;
 		}
 	}
 

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (namespace UnityEngine), not the engine itself: only the members that
 // src/ and the example call. Objects, components, messages and coroutines, and the Engine class that
-// plays the player loop in fixed 0.02 s frames (see ../shared/design.md, "What the engine stand-in must do").
+// plays the player loop in fixed 0.02 s frames.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using Xunit;
 // The engine's state is static: one scene at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs of ../shared/design.md, played through the example's scene and commands.</summary>
+/// <summary>The game's jobs, one test each, played through the example's scene and commands.</summary>
 public class JobTests
 {
     public JobTests()
