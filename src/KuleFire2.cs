@@ -24,8 +24,8 @@ public class KuleFire2 : MonoBehaviour
 	/// </summary>
 	public virtual void FireRocket()
 	{
-		Rigidbody rigidbody = (Rigidbody) UnityEngine.Object.Instantiate(kule, transform.position, transform.rotation);
-		rigidbody.velocity = transform.forward * speed;
+		Rigidbody rocketClone = (Rigidbody) UnityEngine.Object.Instantiate(kule, transform.position, transform.rotation);
+		rocketClone.velocity = transform.forward * speed;
 	}
 
 	public virtual void Update()

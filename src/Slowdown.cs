@@ -9,9 +9,9 @@ public class Slowdown : MonoBehaviour
 		
 		if (col.gameObject.name == "Kule(Clone)")
 		{
-			int frys = 1;
+			int slowdown = 1;
 			// Messages the bullet that entered.
-			col.gameObject.SendMessage("Slowdown", frys);
+			col.gameObject.SendMessage("Slowdown", slowdown);
 		}
 	}
 
